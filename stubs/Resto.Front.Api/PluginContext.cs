@@ -10,11 +10,20 @@ namespace Resto.Front.Api
 
     public class Log
     {
-        public void Info(string message) => Console.WriteLine("INFO " + message);
+        public void Info(string message)
+        {
+            Console.WriteLine("INFO " + message);
+        }
 
-        public void Warn(string message) => Console.WriteLine("WARN " + message);
+        public void Warn(string message)
+        {
+            Console.WriteLine("WARN " + message);
+        }
 
-        public void Error(string message) => Console.WriteLine("ERROR " + message);
+        public void Error(string message)
+        {
+            Console.WriteLine("ERROR " + message);
+        }
 
         public void Error(string message, Exception exception)
         {
