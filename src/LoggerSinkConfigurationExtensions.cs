@@ -12,7 +12,7 @@ namespace Plugin.Extension
         /// the current culture.
         /// </summary>
         public static LoggerConfiguration IikoSink(
-            this Serilog.Configuration.LoggerSinkConfiguration loggerConfiguration,
+            this LoggerSinkConfiguration loggerConfiguration,
             IFormatProvider formatProvider = null)
         {
             return loggerConfiguration.Sink(new IikoSink(formatProvider));
